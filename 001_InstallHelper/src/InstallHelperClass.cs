@@ -267,7 +267,7 @@ namespace InstallHelper
 
                                     foreach (string file in files)
                                     {
-                                        string fileName = file.Substring(file.LastIndexOf(@"\") + 1);
+                                        string fileName = Path.GetFileName(file);
                                         string fileExtension = file.Substring(file.LastIndexOf(".") + 1);
                                         fileExtension = fileExtension.ToLower();
 
@@ -379,7 +379,7 @@ namespace InstallHelper
                         string[] files = Directory.GetFiles(sDeviceLocation);
                         foreach (string file in files)
                         {
-                            string shortfile = file.Substring(file.LastIndexOf(@"\") + 1);
+                            string shortfile = Path.GetFileName(file);
                             // Only files starting with "EnergyMeter5A" are moved. Other templates
                             // in the shared folder stay in place.
                             if (shortfile.StartsWith("EnergyMeter5A"))
@@ -419,7 +419,7 @@ namespace InstallHelper
                         string[] files = Directory.GetFiles(sTypeLocation);
                         foreach (string file in files)
                         {
-                            string shortfile = file.Substring(file.LastIndexOf(@"\") + 1);
+                            string shortfile = Path.GetFileName(file);
                             // Only the plug-in's own "Energy Meters Specific" files are backed up.
                             // Other type files in the folder are left alone.
                             if (shortfile.StartsWith("Energy Meters Specific"))
