@@ -54,11 +54,27 @@ namespace Tests
         /// <summary>The browse start on one device: plug-in object, action, form, ActivatePlugin.</summary>
         public void Browse(Type pluginType, string device)
         {
+            Open(pluginType, device);
+            Form.ActivatePlugin();
+        }
+
+        /// <summary>As Browse, but the test drives the form: no test of the device, no polling timer.</summary>
+        public LcaAppDevice Open(Type pluginType, string device)
+        {
             Plugin = (PluginObjectBase)Activator.CreateInstance(pluginType);
             Plugin.Database = LnsNetwork.Open();
             Plugin.Actions.Add(new PluginAction(Device(device), EnumCommandIds.Browse));
+            SetField("theDevice", Device(device));
             Form.Show();
-            Form.ActivatePlugin();
+            return Device(device);
+        }
+
+        /// <summary>Polls the device as the timer does, with this tab open, and lets the form show it.</summary>
+        public void Poll(int tab)
+        {
+            Field<TabControl>("tabControl").SelectedIndex = tab;
+            Call("PollDeviceValues", Field<object>("theDevice"));
+            Pump(() => false, 300);
         }
 
         public LcaAppDevice Device(string name)

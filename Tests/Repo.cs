@@ -3,6 +3,9 @@ using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;
 
+// The tests share the registry and the LNS_NETWORK variable.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     static class Repo

@@ -92,5 +92,40 @@ namespace Tests
                 Assert.NotEqual("1521000456", lns.Text("tbSerialNumber"));
             }
         }
+
+        [Fact]
+        public void PreUninstallRemovesTheSystemAppAndTheTemplateCommands()
+        {
+            using (PluginHarness lns = new PluginHarness())
+            {
+                PluginHarness.Run(typeof(iEM3275PluginObject), "/RegPlugin");
+                UnregisterForm form = new UnregisterForm();
+                form.device = lns.Open(typeof(iEM3275PluginObject), Meter);
+                using (PluginHarness.Answer("Yes"))
+                    form.RunPreUninstall();
+
+                Assert.Empty(lns.SystemApps());
+                Assert.Empty(lns.TemplateApps("8000141500000401"));
+                Assert.Equal(2, form.Controls.Find("tb_UnregisterResults", true)[0].Text.Split(new[] { "Done!" }, StringSplitOptions.None).Length - 1);
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PreUninstallWithNothingRegisteredSaysNotFoundAndFailed()
+        {
+            using (PluginHarness lns = new PluginHarness())
+            {
+                UnregisterForm form = new UnregisterForm();
+                form.device = lns.Open(typeof(iEM3275PluginObject), Meter);
+                using (PluginHarness.Answer("Yes"))
+                    form.RunPreUninstall();
+
+                string results = form.Controls.Find("tb_UnregisterResults", true)[0].Text;
+                Assert.Contains("Not Found.", results);
+                Assert.Contains("Failed." + Environment.NewLine + "Error Getting iEM3275 device template.", results);
+                form.Dispose();
+            }
+        }
     }
 }
