@@ -65,7 +65,9 @@ namespace Tests
             Plugin.Database = LnsNetwork.Open();
             Plugin.Actions.Add(new PluginAction(Device(device), EnumCommandIds.Browse));
             SetField("theDevice", Device(device));
-            Form.Show();
+            // The form gets its window, which Invoke needs, but is not shown: the form's workers
+            // change controls off the UI thread, and Mono's painting does not bear that.
+            IntPtr window = Form.Handle;
             return Device(device);
         }
 
@@ -176,18 +178,20 @@ namespace Tests
             public void Dispose() { timer.Dispose(); }
         }
 
-        /// <summary>Stops the form's timers, waiting for a running callback, then closes it.</summary>
+        /// <summary>
+        /// Lets a worker that is finishing post to the form, stops the form's timers, waiting for
+        /// a running callback, then closes the form.
+        /// </summary>
         public void Dispose()
         {
             if (Plugin != null)
             {
+                Pump(() => false, 300);
                 foreach (string name in new[] { "PollingTimer", "StatusClearTimer", "ToolProcessTimer" })
                 {
                     System.Threading.Timer timer = Field<System.Threading.Timer>(name);
-                    if (timer == null)
-                        continue;
                     ManualResetEvent done = new ManualResetEvent(false);
-                    if (timer.Dispose(done))
+                    if (timer != null && timer.Dispose(done))
                         Pump(() => done.WaitOne(0));
                 }
                 Form.Dispose();
