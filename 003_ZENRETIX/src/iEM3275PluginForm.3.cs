@@ -427,7 +427,7 @@ namespace ZENRETIX
         {
             // The form is closed before the timer is disposed and the process is stopped by name.
             Close();
-            PollingTimer.Dispose();
+            if (PollingTimer != null) PollingTimer.Dispose();
             b_PollingTimerStarted = false;
             // The name matches this add-in's own process, so every instance of it is ended.
             StopProcess("ZENRETIX.iEM3275Plugin");
