@@ -30,6 +30,7 @@ namespace Tests
         string Catalog { get { return Path.Combine(root, "Types", "LDRF.CAT"); } }
         string NewFolder { get { return root + @"\Types\User\Zallanex Electric\iEM3x75\"; } }
         string OldFolder { get { return Path.Combine(root, "oldres"); } }
+        string[] CatalogFolders { get { return Array.FindAll(File.ReadAllLines(Catalog), line => !line.StartsWith("\t")); } }
 
         public InstallHelperTests()
         {
@@ -75,7 +76,7 @@ namespace Tests
             Assert.Equal("someone else's", File.ReadAllText(Path.Combine(Import, "Other.XIF")));
             Assert.StartsWith("8000141500000401 4", File.ReadAllText(Path.Combine(Types, "Energy Meters Specific.typ")));
             Assert.Empty(Directory.GetFiles(OldFolder));
-            Assert.Equal(new[] { NewFolder }, File.ReadAllLines(Catalog));
+            Assert.Equal(new[] { NewFolder, "\t8000141500000401 4 Energy Meters Specific.typ" }, File.ReadAllLines(Catalog));
             Assert.Equal(new[] { "/Register", "/RegPlugin" }, PluginCalls());
             Assert.False(Directory.Exists(Path.Combine(Import, "Temp")));
             Assert.False(Directory.Exists(Path.Combine(Import, "SEInstallBackup")));
@@ -94,18 +95,20 @@ namespace Tests
         [Fact]
         public void RollbackAfterFailedInstallPutsEverythingBack()
         {
-            // The old folder keeps its own type file, so it stays in the catalog and is found again.
-            File.WriteAllText(Path.Combine(OldFolder, "Old Meter.typ"), "8000141500000401 4");
+            // The old folder holds only the old type file, and the catalog indexed it at its last refresh.
+            File.Delete(Path.Combine(OldFolder, "Energy Meters Specific.fmt"));
+            File.WriteAllText(Path.Combine(OldFolder, "Energy Meters Specific.typ"), "8000141500000401 4");
+            File.WriteAllLines(Catalog, new[] { OldFolder + "\\", "\t8000141500000401 4 Energy Meters Specific.typ" });
             Assert.Throws<InvalidOperationException>(() => Installer(false).RunInstall());
-            Assert.Equal(new[] { OldFolder + "\\", NewFolder }, File.ReadAllLines(Catalog));
-            Assert.False(File.Exists(Path.Combine(OldFolder, "Energy Meters Specific.fmt")));
+            Assert.Equal(new[] { NewFolder }, CatalogFolders);
+            Assert.False(File.Exists(Path.Combine(OldFolder, "Energy Meters Specific.typ")));
 
             Installer().RunRollback();
 
             Assert.Equal("old template", File.ReadAllText(Path.Combine(Import, "EnergyMeter5A.XIF")));
             Assert.Equal("old type", File.ReadAllText(Path.Combine(Types, "Energy Meters Specific.typ")));
-            Assert.Equal(new[] { OldFolder + "\\" }, File.ReadAllLines(Catalog));
-            Assert.Equal("old format", File.ReadAllText(Path.Combine(OldFolder, "Energy Meters Specific.fmt")));
+            Assert.Equal(new[] { OldFolder + "\\" }, CatalogFolders);
+            Assert.Equal("8000141500000401 4", File.ReadAllText(Path.Combine(OldFolder, "Energy Meters Specific.typ")));
             Assert.Equal(new[] { "/Unregister", "/DeregPlugin" }, PluginCalls());
         }
 
@@ -117,7 +120,7 @@ namespace Tests
 
             Installer().UpdateResourceFileCatalog();
 
-            Assert.Equal(new[] { NewFolder }, File.ReadAllLines(Catalog));
+            Assert.Equal(new[] { NewFolder }, CatalogFolders);
             Assert.Equal(2, Directory.GetFiles(OldFolder).Length);
         }
 
