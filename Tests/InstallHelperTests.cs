@@ -36,7 +36,8 @@ namespace Tests
         {
             Repo.SetupLonWorks(root);
             log = Path.Combine(root, "plugin.log");
-            File.WriteAllText(Path.Combine(root, "plugin.sh"), "#!/bin/sh\necho \"$@\" >> '" + log + "'\n");
+            // The plug-in takes two seconds for /Register and /Unregister, as on a slow machine.
+            File.WriteAllText(Path.Combine(root, "plugin.sh"), "#!/bin/sh\ncase $1 in /Register|/Unregister) sleep 2;; esac\necho \"$@\" >> '" + log + "'\n");
             Process.Start("chmod", "+x " + Path.Combine(root, "plugin.sh")).WaitForExit();
             File.WriteAllText(Path.Combine(Import, "EnergyMeter5A.XIF"), "old template");
             File.WriteAllText(Path.Combine(Import, "Other.XIF"), "someone else's");

@@ -151,10 +151,10 @@ namespace InstallHelper
         {
             StringDictionary parameters = Context.Parameters;
             string sAppFilePath = parameters["AppFilePath"];
-            // Process.Start does not wait for the program to exit. The one-second sleeps give
-            // /Register time to finish before /RegPlugin starts, and give that call time before
+            // Process.Start does not wait for the program to exit, so /Register is waited for
+            // before /RegPlugin starts. The sleep after /RegPlugin gives that call time before
             // control moves on.
-            Process.Start(sAppFilePath, "/Register");
+            Process.Start(sAppFilePath, "/Register").WaitForExit();
             System.Threading.Thread.Sleep(1000);
             Process.Start(sAppFilePath, "/RegPlugin");
             System.Threading.Thread.Sleep(1000);
@@ -164,10 +164,10 @@ namespace InstallHelper
         {
             StringDictionary parameters = Context.Parameters;
             string sAppFilePath = parameters["AppFilePath"];
-            // This has the same fire-and-forget pattern as registration. If AppFilePath is missing
-            // from the context parameters, Process.Start throws, but the finally block in the
-            // callers still runs the base handler.
-            Process.Start(sAppFilePath, "/Unregister");
+            // As in registration, /Unregister is waited for before /DeregPlugin starts. If
+            // AppFilePath is missing from the context parameters, Process.Start throws, but the
+            // finally block in the callers still runs the base handler.
+            Process.Start(sAppFilePath, "/Unregister").WaitForExit();
             System.Threading.Thread.Sleep(1000);
             Process.Start(sAppFilePath, "/DeregPlugin");
             System.Threading.Thread.Sleep(1000);
@@ -449,9 +449,10 @@ namespace InstallHelper
             }
             catch (Exception y)
             {
-                // Exceptions other than IOException are shown and swallowed, so the install
-                // continues on to the catalog update.
+                // Exceptions other than IOException are shown, then passed on, so the install
+                // fails before the catalog update.
                 MessageBox.Show("Error: " + y.ToString());
+                throw;
             }
         }
 
