@@ -56,6 +56,19 @@ namespace Tests
             Assert.Equal("0", Sent("nciCfgWiring"));
         }
 
+        [Theory]
+        [InlineData("nciSystemType", "99")]
+        [InlineData("nciVtSecondary", "999")]
+        public void SetWireWithAValueTheListLacksSendsNothing(string variable, string value)
+        {
+            EnterMeterConfig(variable, value);
+
+            using (PluginHarness.Answer("Yes"))
+                lns.Call("WireCommand_Click", null, EventArgs.Empty);
+            Assert.Equal("Invalid value contained", Status);
+            Assert.Equal("0", Sent("nciCfgWiring"));
+        }
+
         [Fact]
         public void PropagationSettingsShowTimesTenAndApplyWritesOnlyTheChanged()
         {
@@ -69,10 +82,15 @@ namespace Tests
                 Assert.Equal(15, power.Value);
 
                 power.Value = 20;
+                // A per-second limit typed above the 16-bit variable's range is taken as 65535.
+                NumericUpDown perSecond = (NumericUpDown)settings.GetType().GetField("numnciMaxNvSntPerSec", members).GetValue(settings);
+                perSecond.Text = "70000";
+                typeof(UpDownBase).GetProperty("UserEdit", members).SetValue(perSecond, true);
                 settings.GetType().GetMethod("SetPropagationValues", members).Invoke(settings, null);
 
                 Assert.Equal("2", Sent("nciAllPower"));
                 Assert.Equal("2.5", Sent("nciAllEnergy"));
+                Assert.Equal("65535", Sent("nciMaxNvSntPerSe"));
             }
         }
 

@@ -370,7 +370,7 @@ namespace ZENRETIX
             // 
             this.numnciMaxNvSntPerSec.Location = new System.Drawing.Point(122, 21);
             this.numnciMaxNvSntPerSec.Maximum = new decimal(new int[] {
-            999999,
+            65535,
             0,
             0,
             0});
@@ -413,8 +413,9 @@ namespace ZENRETIX
 
             // This centres the form on the working area of the screen that holds it. It runs after
             // InitializeComponent so that Width and Height are known.
-            Location = new System.Drawing.Point((Screen.FromControl(this).WorkingArea.Width - this.Width)/2,
-                                                (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
+            StartPosition = FormStartPosition.Manual;
+            Location = new System.Drawing.Point(Screen.FromControl(this).WorkingArea.X + (Screen.FromControl(this).WorkingArea.Width - this.Width)/2,
+                                                Screen.FromControl(this).WorkingArea.Y + (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
 
         }
 

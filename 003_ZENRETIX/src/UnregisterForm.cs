@@ -33,8 +33,9 @@ namespace ZENRETIX
         {
             InitializeComponent();
 
-            // Put us in the center of the primary screen 
-            Location = new Point((Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
+            // Put us in the center of the screen's working area
+            StartPosition = FormStartPosition.Manual;
+            Location = new Point(Screen.FromControl(this).WorkingArea.X + (Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, Screen.FromControl(this).WorkingArea.Y + (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
         }
         #endregion
 
@@ -60,8 +61,8 @@ namespace ZENRETIX
             tb_UnregisterResults.Location = new Point(20, 22);
             btn_exit.Location = new Point(189, 197);
 
-            // Put us in the center of the primary screen 
-            Location = new Point((Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
+            // Put us in the center of the screen's working area
+            Location = new Point(Screen.FromControl(this).WorkingArea.X + (Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, Screen.FromControl(this).WorkingArea.Y + (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
         }
         private void btn_exit_Click(object sender, EventArgs e)
         {
@@ -214,6 +215,7 @@ namespace ZENRETIX
                     tb_UnregisterResults.ForeColor = Color.Red;
                     tb_UnregisterResults.AppendText("Failed!" + Environment.NewLine);
                     tb_UnregisterResults.AppendText("De-registration failed while attempting to get system object. " + Environment.NewLine);
+                    return;
                 }
                 #endregion
 

@@ -675,7 +675,8 @@ namespace ZENRETIX
 
             nv = (ILcaNetworkVariable)nvCollection.get_ItemByProgrammaticName("nciVtPrimary");
             dpoint = (ILcaDataPoint)nv.GetDataPoint(0);
-            iVtPrimary = (int)dpoint.Value;
+            // The VT primary is a float on the meter, as in the Meter Status refresh.
+            iVtPrimary = (int)(float)dpoint.Value;
             // Setting a NumericUpDown outside its Minimum..Maximum throws, so a device value
             // beyond those limits stops the rest of this method.
             numVtPrimary.Value = iVtPrimary;

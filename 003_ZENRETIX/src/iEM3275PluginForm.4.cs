@@ -342,8 +342,8 @@ namespace ZENRETIX
 
             if (iChoice == DialogResult.Yes)
             {
-                // Both checks call CheckSetupWireinfo again. When both conditions hold, that
-                // method returns 2, so the VT range message wins.
+                // Both checks call CheckSetupWireinfo again. An empty box returns 1 before the
+                // VT range is tested.
                 if (CheckSetupWireinfo() == 1)
                 { 
                     InvokeSetStatusText1("Invalid value contained", 10);
@@ -594,20 +594,20 @@ namespace ZENRETIX
         }
         
         /// <summary>
-        /// Returns 0 when the values are valid, 1 when all four boxes show "Error!", and 2 when VT
-        /// primary is below VT secondary. 2 overrides 1 because it is tested second.
+        /// Returns 0 when the values are valid, 1 when any of the four boxes has nothing chosen,
+        /// and 2 when VT primary is below VT secondary.
         /// </summary>
         private int CheckSetupWireinfo()
         {
             int ValueError = 0;
-            if (cbPwrSysConfig.Text.Contains("Error!") && cbCtSecondary.Text.Contains("Error!") &&
-                cbVtSecondary.Text.Contains("Error!") && cbNominalFreq.Text.Contains("Error!"))
+            if (cbPwrSysConfig.SelectedIndex < 0 || cbCtSecondary.SelectedIndex < 0 ||
+                cbVtSecondary.SelectedIndex < 0 || cbNominalFreq.SelectedIndex < 0)
             {
                 ValueError = 1;
             }
-            // This parses the VT secondary box text as a whole number and throws if the text is
-            // not one.
-            if (numVtPrimary.Value < int.Parse(cbVtSecondary.Text.ToString()))
+            // This parses the VT secondary box text as a whole number, so it runs only when the
+            // box holds a choice.
+            else if (numVtPrimary.Value < int.Parse(cbVtSecondary.Text.ToString()))
             {
                 ValueError = 2;
             }
