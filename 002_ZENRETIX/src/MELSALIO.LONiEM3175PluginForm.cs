@@ -175,10 +175,10 @@ namespace ZENRETIX
             // Each tick waits iNewCommandDly * 10 ms and is one-shot (period Infinite). The timer
             // is re-armed in ToolProcess, so the progress bar runs 100 ticks, about 1000 *
             // iNewCommandDly ms, before the result is read.
-            this.ToolProcessTimer.Change(iNewCommandDly * 10, Timeout.Infinite);
-            // Reset before the first tick fires, because ToolProcess compares the count against
+            // Reset before the timer is armed, because ToolProcess compares the count against
             // exactly 100.
             this.processcount = 0;
+            this.ToolProcessTimer.Change(iNewCommandDly * 10, Timeout.Infinite);
             // The tabs stay disabled until CommandResult runs after the last tick. This keeps a
             // second command from changing CommandType while one is pending.
             tabControl.Enabled = false;
@@ -611,12 +611,11 @@ namespace ZENRETIX
         private int CheckSetupWireinfo()
         {
             int iret = 0;
-            // All four fields are joined with &&, so result 1 is returned only when every field
-            // shows "Error!".
-            if (cbPwrSysConfig.Text.Contains("Error!") && 
-                cbCtSecondary.Text.Contains("Error!") &&
-                cbVtSecondary.Text.Contains("Error!") &&  
-                cbNominalFreq.Text.Contains("Error!"))
+            // Result 1 is returned when any of the four fields has nothing chosen.
+            if (cbPwrSysConfig.SelectedIndex < 0 ||
+                cbCtSecondary.SelectedIndex < 0 ||
+                cbVtSecondary.SelectedIndex < 0 ||
+                cbNominalFreq.SelectedIndex < 0)
             {
                 iret = 1;
             }

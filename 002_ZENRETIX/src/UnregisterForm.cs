@@ -29,7 +29,8 @@ namespace ZENRETIX
             InitializeComponent();
             // Centres the form on the working area of its screen by hand, using the designed size
             // from InitializeComponent.
-            this.Location = new Point((Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
+            this.StartPosition = FormStartPosition.Manual;
+            this.Location = new Point(Screen.FromControl(this).WorkingArea.X + (Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, Screen.FromControl(this).WorkingArea.Y + (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
         }
 
         protected override void Dispose(bool disposing)
@@ -168,7 +169,7 @@ namespace ZENRETIX
             this.btn_exit.Location = new Point(189, 197);
             // Re-centres on the working area because the size changed above. The centring done in
             // the constructor used the old size.
-            this.Location = new Point((Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
+            this.Location = new Point(Screen.FromControl(this).WorkingArea.X + (Screen.FromControl(this).WorkingArea.Width - this.Width) / 2, Screen.FromControl(this).WorkingArea.Y + (Screen.FromControl(this).WorkingArea.Height - this.Height) / 2);
         }
         private void btn_exit_Click(object sender, EventArgs e)
         {
@@ -302,6 +303,7 @@ namespace ZENRETIX
                 this.tb_UnregisterResults.ForeColor = Color.Red;
                 this.tb_UnregisterResults.AppendText("Failed!" + Environment.NewLine);
                 this.tb_UnregisterResults.AppendText("De-registration failed while attempting to get system object. " + Environment.NewLine);
+                return;
             }
             // Green is applied only on full success. Any return above leaves the colour red, and
             // the empty-template case leaves it MidnightBlue.

@@ -157,9 +157,8 @@ namespace ZENRETIX
 
             ILcaAppDevice dev = (ILcaAppDevice)ob;
 
-            // Called on a pool thread without Invoke; this works only because cross-thread checks
-            // are switched off in the constructor.
-            textBoxMain.Clear();
+            // Called on a pool thread, so the clear is done on the UI thread like the log lines.
+            this.Invoke(new Del(textBoxMain.Clear));
 
             try
             {

@@ -223,6 +223,7 @@ namespace ZENRETIX
             // opens.
             config.PreLoadPropagation();
             config.ShowDialog();
+            config.Dispose();
         }
 
         #endregion 
@@ -267,6 +268,7 @@ namespace ZENRETIX
             }
             config.PreLoadPropagation();
             config.ShowDialog();
+            config.Dispose();
         }
 
         public static void StopProcess(string processName)

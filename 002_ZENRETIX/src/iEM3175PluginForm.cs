@@ -274,15 +274,21 @@ namespace ZENRETIX
             ILcaDataPoint dtp = nv.GetDataPoint(0) as ILcaDataPoint;
 
             // A formatted value containing 2000/1/1 00:00 is treated as an unset timestamp and
-            // shown as N/A instead of the raw date.
-            if (dtp.FormattedValue.ToString().Contains("2000/1/1 00:00"))
+            // shown as N/A instead of the raw date. The label is set on the UI thread, like the
+            // other polled values.
+            string sDateTime = dtp.FormattedValue.ToString();
+            Del refreshElement = delegate()
             {
-                lb.Text = "N/A";
-            }
-            else
-            {
-                lb.Text = dtp.FormattedValue.ToString();
-            }
+                if (sDateTime.Contains("2000/1/1 00:00"))
+                {
+                    lb.Text = "N/A";
+                }
+                else
+                {
+                    lb.Text = sDateTime;
+                }
+            };
+            this.BeginInvoke(refreshElement);
         }
 
         void UpdateInputMeterAcc(string nvName, TextBox tb, LcaNetworkVariables nvs)
@@ -293,14 +299,18 @@ namespace ZENRETIX
             // Negative counts are shown as N/A rather than as a number.
             int iVal = (int)dtp.Value;
 
-            if (iVal >= 0)
+            Del refreshElement = delegate()
             {
-                tb.Text = iVal.ToString();
-            }
-            else
-            {
-                tb.Text = "N/A";
-            }
+                if (iVal >= 0)
+                {
+                    tb.Text = iVal.ToString();
+                }
+                else
+                {
+                    tb.Text = "N/A";
+                }
+            };
+            this.BeginInvoke(refreshElement);
         }
 
         void UpdatePowerFactor(string nvName, TextBox tb, Label lb, LcaNetworkVariables nvs, double dMultiplier, int iNumDecimalPlaces)

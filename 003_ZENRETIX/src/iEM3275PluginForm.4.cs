@@ -140,8 +140,8 @@ namespace ZENRETIX
             // Timeout.Infinite makes the timer fire once. ToolProcess re-arms it after each tick
             // until 100 ticks are counted, so the whole wait is 100 × iNewCommandDly × 10 ms. For
             // example, iNewCommandDly = 3 gives 30 ms per tick and 3 s in total.
-            ToolProcessTimer.Change(iNewCommandDly * 10, Timeout.Infinite);
             processcount = 0;
+            ToolProcessTimer.Change(iNewCommandDly * 10, Timeout.Infinite);
             // The tabs stay disabled while the command is pending and are re-enabled only at the
             // end of CommandResult. This blocks a second command from overwriting CommandType
             // mid-wait.

@@ -302,6 +302,7 @@ namespace ZENRETIX
 
             h.PreLoadPropagation();
             h.ShowDialog();
+            h.Dispose();
 
         }
 

@@ -73,7 +73,7 @@ namespace ZENRETIX
         void StartPlugin(Object ob)
         {
             ILcaAppDevice dev = (ILcaAppDevice)ob;
-            textBoxMain.Clear();
+            this.Invoke(new Del(textBoxMain.Clear));
 
             try
             {
@@ -391,7 +391,8 @@ namespace ZENRETIX
             ILcaNetworkVariable nv = nvs.get_ItemByProgrammaticName(nvName) as ILcaNetworkVariable;
             ILcaDataPoint dtp = nv.GetDataPoint(0) as ILcaDataPoint;
             string text = dtp.FormattedValue.ToString();
-            lb.Text = text.Contains("2000/1/1 00:00") ? "N/A" : text;
+            Del refreshElement = () => { lb.Text = text.Contains("2000/1/1 00:00") ? "N/A" : text; };
+            this.BeginInvoke(refreshElement);
         }
 
         /// <summary>Negative counts show as N/A.</summary>
@@ -400,7 +401,8 @@ namespace ZENRETIX
             ILcaNetworkVariable nv = nvs.get_ItemByProgrammaticName(nvName) as ILcaNetworkVariable;
             ILcaDataPoint dtp = nv.GetDataPoint(0) as ILcaDataPoint;
             int iVal = (int)dtp.Value;
-            tb.Text = iVal >= 0 ? iVal.ToString() : "N/A";
+            Del refreshElement = () => { tb.Text = iVal >= 0 ? iVal.ToString() : "N/A"; };
+            this.BeginInvoke(refreshElement);
         }
     }
 }
