@@ -80,13 +80,14 @@ namespace Tests
             {
                 lns.Browse(PluginType, Meter);
 
-                Assert.True(PluginHarness.Pump(() => lns.Text("tbSerialNumber") == Serial));
+                // The firmware version is the last box the start sets.
+                Assert.True(PluginHarness.Pump(() => lns.Text("tbFirmwareVer") == "2.1.4"));
+                Assert.Equal(Serial, lns.Text("tbSerialNumber"));
                 Assert.Contains("AppDevice: \"" + Meter + "\"", lns.Text("textBoxMain"));
                 Assert.Contains("...Device Responsive.", lns.Text("textBoxMain"));
                 Assert.Contains("Polling Thread Started", lns.Text("textBoxMain"));
                 Assert.Equal("Device test passed!", lns.Field<System.Windows.Forms.ToolStripStatusLabel>("toolStripStatusLabel1").Text);
                 Assert.Equal(Model, lns.Text("tbMeterModel"));
-                Assert.Equal("2.1.4", lns.Text("tbFirmwareVer"));
                 Assert.Equal("1.4", lns.Text("tbLonWorksVer"));
                 Assert.Equal("Zallanex Electric", lns.Text("tbManufacture"));
                 Assert.Equal("2025/06/18", lns.Text("tbManufactureDT"));
