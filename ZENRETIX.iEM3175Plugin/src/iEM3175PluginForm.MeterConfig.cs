@@ -260,7 +260,7 @@ namespace ZENRETIX
                         // that ValidateWireValues compares against.
                         SetLastWireValues();
 
-                        InvokeSetStatusText1("Send wiring command successfully!", 10);
+                        InvokeSetStatusText1("Send wiring command successfully!", (int)StatusBarValue.IDLE);
                     }
                     else
                     {
@@ -272,13 +272,13 @@ namespace ZENRETIX
                 case 1:   // DI partial energy reset command
                     if (ReadCommandResult())
                     {
-                        InvokeSetStatusText1("Send DI partial energy command successfully!", 10);
+                        InvokeSetStatusText1("Send DI partial energy command successfully!", (int)StatusBarValue.IDLE);
 
                         GetDIStatus();
                     }
                     else
                     {
-                        InvokeSetStatusText1("Send DI partial energy command failed!", 10);
+                        InvokeSetStatusText1("Send DI partial energy command failed!", (int)StatusBarValue.IDLE);
                     }
 
                     break;
@@ -286,24 +286,24 @@ namespace ZENRETIX
                 case 2:   // Set input metering pulse const command
                     if (ReadCommandResult())
                     {
-                        InvokeSetStatusText1("Send Input Metering command successfully!", 10);
+                        InvokeSetStatusText1("Send Input Metering command successfully!", (int)StatusBarValue.IDLE);
                         GetDIStatus();
 
                     }
                     else
                     {
-                        InvokeSetStatusText1("Send Input Metering command failed!", 10);
+                        InvokeSetStatusText1("Send Input Metering command failed!", (int)StatusBarValue.IDLE);
                     }
                     break;
 
                 case 3:   // Set power alarm command
                     if (ReadCommandResult())
                     {
-                        InvokeSetStatusText1("Send Power Alarm command successfully!", 10);
+                        InvokeSetStatusText1("Send Power Alarm command successfully!", (int)StatusBarValue.IDLE);
                     }
                     else
                     {
-                        InvokeSetStatusText1("Send Power Alarm command failed!", 10);
+                        InvokeSetStatusText1("Send Power Alarm command failed!", (int)StatusBarValue.IDLE);
                     }
                     // The alarm settings are reread whether the command succeeded or failed, so
                     // the form never keeps a value the meter rejected.
@@ -314,62 +314,62 @@ namespace ZENRETIX
                 case 4:   // Acknowledge power alarm command
                     if (ReadCommandResult())
                     {
-                        InvokeSetStatusText1("Send Power Alarm Acknowledge command successfully!", 10);
+                        InvokeSetStatusText1("Send Power Alarm Acknowledge command successfully!", (int)StatusBarValue.IDLE);
                     }
                     else
                     {
-                        InvokeSetStatusText1("Send Power Alarm Acknowledge command failed!", 10);
+                        InvokeSetStatusText1("Send Power Alarm Acknowledge command failed!", (int)StatusBarValue.IDLE);
                     }
                     GetPowerAlarmInfo();
 
                     break;
 
-                 case 5:   // Set Multi-tariff mode command
+                 case (int)SetCommands.MULTI_TARIFF_MODE:   // Set Multi-tariff mode command
                        if (ReadCommandResult())
                        {
-                           InvokeSetStatusText1("Send Multi-Tariff Mode command successfully!", 10);
+                           InvokeSetStatusText1("Send Multi-Tariff Mode command successfully!", (int)StatusBarValue.IDLE);
 
                            GetMultTariffControlMode();
                        }
                        else
                        {
-                           InvokeSetStatusText1("Send Multi-Tariff Mode command failed!", 10);
+                           InvokeSetStatusText1("Send Multi-Tariff Mode command failed!", (int)StatusBarValue.IDLE);
 
                        }
                        break;
 
-                 case 6:   // Set Date time command
+                 case (int)SetCommands.SET_DATE_TIME:   // Set Date time command
                        if (ReadCommandResult())
                        {
-                           InvokeSetStatusText1("Send Set Date Time command successfully!", 10);
+                           InvokeSetStatusText1("Send Set Date Time command successfully!", (int)StatusBarValue.IDLE);
                        }
                        else
                        {
-                           InvokeSetStatusText1("Send Set Date Time command failed!", 10);
+                           InvokeSetStatusText1("Send Set Date Time command failed!", (int)StatusBarValue.IDLE);
 
                        }
                        // The clock is reread on both outcomes so the pickers show the device time.
                        GetSysDateTime();
                        break;
-                case 7:   // sync time command
+                case (int)SetCommands.SYS_TIME_SYNC:   // sync time command
                        if (ReadCommandResult())
                        {
-                           InvokeSetStatusText1("Send System Time Sync successfully!", 10);
+                           InvokeSetStatusText1("Send System Time Sync successfully!", (int)StatusBarValue.IDLE);
                        }
                        else
                        {
-                           InvokeSetStatusText1("Send System Time Sync failed!", 10);
+                           InvokeSetStatusText1("Send System Time Sync failed!", (int)StatusBarValue.IDLE);
                        }
                        GetSysDateTime();
                        break;
                case 8:   // DI normal status command
                        if (ReadCommandResult())
                        {
-                           InvokeSetStatusText1("Send DI Normal Status successfully!", 10);
+                           InvokeSetStatusText1("Send DI Normal Status successfully!", (int)StatusBarValue.IDLE);
                        }
                        else
                        {
-                           InvokeSetStatusText1("Send DI Normal Status failed!", 10);
+                           InvokeSetStatusText1("Send DI Normal Status failed!", (int)StatusBarValue.IDLE);
                        }
                        break;         
             }
@@ -400,12 +400,12 @@ namespace ZENRETIX
                 // 1 is only seen when the VT primary check passes.
                 if (1 == CheckSetupWireinfo())
                 {
-                    InvokeSetStatusText1("Invalid value contained",10);
+                    InvokeSetStatusText1("Invalid value contained", (int)StatusBarValue.IDLE);
                     return;
                 }
                 else if (2 == CheckSetupWireinfo())
                 {
-                    InvokeSetStatusText1("Vt primary value should be [Vt Secondary - 1000000]", 10);
+                    InvokeSetStatusText1("Vt primary value should be [Vt Secondary - 1000000]", (int)StatusBarValue.IDLE);
                     return;
                 }
                 // The last* values are copied before sending, and copied again in CommandResult
@@ -484,46 +484,46 @@ namespace ZENRETIX
             {
                 //1Ph2W L-L
                 case 0:
-                    systype = 1;
+                    systype = (int)eSystemType.SerApp1ph2wLL;
                     vttype = 0;
                     ctnum = 0;
                     break;
                 //1Ph2W L-N
                 case 1:
-                    systype = 0;
+                    systype = (int)eSystemType.SerApp1ph2wLN;
                     vttype = 0;
                     ctnum = 0;
                     break;
                 //1Ph3W L-L-N
                 case 2:
-                    systype = 2;
+                    systype = (int)eSystemType.SerApp1ph3wLLN;
                     vttype = 0;
                     ctnum = 0;
                     break;
                //1Ph4W Multi-L with N
                 case 3:
-                    systype = 13;
+                    systype = (int)eSystemType.SerApp1ph4wMultiL;
                     vttype = 0;
                     ctnum = 0;
                     break;
                //3Ph3W
                 case 4:
-                    systype = 3;
+                    systype = (int)eSystemType.SerApp3ph3w;
                     vttype = 0;
                     ctnum = 0;
                     break;
                //3Ph4W
                 case 5:
-                    systype = 11;
+                    systype = (int)eSystemType.SerApp3ph4w;
                     vttype = 0;
                     ctnum = 0;
                     break;
                 default:
                     //Error!
-                    systype = 11;
+                    systype = (int)eSystemType.SerApp3ph4w;
                     vttype = 0;
                     ctnum = 0;
-                    InvokeSetStatusText1("Error! Select power system configuration error!", 10);
+                    InvokeSetStatusText1("Error! Select power system configuration error!", (int)StatusBarValue.IDLE);
                     break;
             }
             switch (this.cbNominalFreq.SelectedIndex)
@@ -539,7 +539,7 @@ namespace ZENRETIX
                 default:
                     //Error!
                     nomfreq = 50;
-                    InvokeSetStatusText1("Error! Select nominal frequency error!", 10);
+                    InvokeSetStatusText1("Error! Select nominal frequency error!", (int)StatusBarValue.IDLE);
                     break;
             }
             
@@ -757,7 +757,7 @@ namespace ZENRETIX
                     GetDIStatus();
                 }
             }
-            else if (this.cbDIStatus.SelectedIndex == 1)
+            else if (this.cbDIStatus.SelectedIndex == (int)DIStatusResource.STATUS_PULSE_OUTPUT)
             {
                 DialogResult result = MessageBox.Show("Send Input Metering Setup command?", "Input Metering",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -872,7 +872,7 @@ namespace ZENRETIX
             }
             // Only the input-metering selection sends mode 1. From the normal-status path it sends
             // 0.
-            if (this.cbDIStatus.SelectedIndex == 1)
+            if (this.cbDIStatus.SelectedIndex == (int)DIStatusResource.STATUS_PULSE_OUTPUT)
             {   //Input metering
                 diMode = 0x0001;
             }

@@ -133,7 +133,7 @@ namespace ZENRETIX
                     // Test returns 0 on success; any nonzero value maps to 0 here, so the caller
                     // sees only pass or fail.
                     if (testResult == 0)
-                        result = 1;
+                        result = (int)CheckComms.COMM_OK;
                     else
                         result = 0; // device responsive, but it failed the test?!
                 }
@@ -173,10 +173,10 @@ namespace ZENRETIX
 
                 // Identity fields are read only when the device passed the test; for every other
                 // result the meter info boxes keep their previous text.
-                if (testResult == 1)
+                if (testResult == (int)CheckComms.COMM_OK)
                 {
                     InvokeAddLine("   ...Device Responsive.");
-                    InvokeSetStatusText1("Device test passed!", 10);
+                    InvokeSetStatusText1("Device test passed!", (int)StatusBarValue.IDLE);
 
                     // StartPlugin is queued once per plugin action on the thread pool, so several
                     // runs can reach this block at once; the lock makes the check-and-create of
@@ -432,7 +432,7 @@ namespace ZENRETIX
             }
             catch (Exception ex)
             {
-                InvokeSetStatusText1("Error Polling Device. Polling Stopped. Please Retry Commission!", 15);
+                InvokeSetStatusText1("Error Polling Device. Polling Stopped. Please Retry Commission!", (int)StatusBarValue.ERROR);
                 InvokeAddLine("Error Polling Device. Polling Stopped. Details:" + Environment.NewLine + ex.ToString());
 
                 // Stop Polling

@@ -460,27 +460,27 @@ namespace ZENRETIX
 
             // Codes 12 and anything not listed show NaN; these codes must stay in step with
             // DisplayWiringPicture, which picks the matching diagram from the same value.
-            switch (iSysType)
+            switch ((eSystemType)iSysType)
             {
-                case 0:
+                case eSystemType.SerApp1ph2wLN:
                     tbSystemType.Text = "1PH2W L–N";
                     break;
-                case 1:
+                case eSystemType.SerApp1ph2wLL:
                     tbSystemType.Text = "1PH2W L–L";
                     break;
-                case 2:
+                case eSystemType.SerApp1ph3wLLN:
                     tbSystemType.Text = "1PH3W L–L with N";
                     break;
-                case 3:
+                case eSystemType.SerApp3ph3w:
                     tbSystemType.Text = "3PH3W";
                     break;
-                case 11:
+                case eSystemType.SerApp3ph4w:
                     tbSystemType.Text = "3PH4W";
                     break;
-                case 13:
+                case eSystemType.SerApp1ph4wMultiL:
                     tbSystemType.Text = "1PH4W multi L with N";
                     break;
-                case 12:
+                case eSystemType.SerAppUnknown:
                 default:
                     tbSystemType.Text = "NaN";
                     break;
@@ -626,27 +626,27 @@ namespace ZENRETIX
         /// </summary>
         private void DisplayWiringPicture(int wiretype, int ctnum, int vtnum)
         {
-            switch (wiretype)
+            switch ((eSystemType)wiretype)
             {
-                case 0:
+                case eSystemType.SerApp1ph2wLN:
                     pbWireConnectPic.Image = global::ZENRETIX.Properties.Resources._1Ph2W_LN__160x120_;
                     break;
-                case 1:
+                case eSystemType.SerApp1ph2wLL:
                     pbWireConnectPic.Image = global::ZENRETIX.Properties.Resources._1Ph2W_LL__160x120_;
                     break;
-                case 2:
+                case eSystemType.SerApp1ph3wLLN:
                     pbWireConnectPic.Image = global::ZENRETIX.Properties.Resources._1Ph3W_LLN__160x120_;
                     break;
-                case 3:
+                case eSystemType.SerApp3ph3w:
                     pbWireConnectPic.Image = global::ZENRETIX.Properties.Resources._3Ph3W__160x120_;
                     break;
-                case 11:
+                case eSystemType.SerApp3ph4w:
                     pbWireConnectPic.Image = global::ZENRETIX.Properties.Resources._3Ph4W__160x120_;
                     break;
-                case 13:
+                case eSystemType.SerApp1ph4wMultiL:
                     pbWireConnectPic.Image = global::ZENRETIX.Properties.Resources._1Ph4W_multi_L_with_N__160x120_;
                     break;
-                case 12:
+                case eSystemType.SerAppUnknown:
                 default:
                     pbWireConnectPic.Image = null;
                     break;
