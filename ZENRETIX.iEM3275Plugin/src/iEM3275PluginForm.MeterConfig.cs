@@ -200,7 +200,7 @@ namespace ZENRETIX
         {
             switch (CommandType)
             {
-                case 0:
+                case (int)Command.WiringConfigCommand:
                     // The wiring is re-read from the meter before the result is checked. On
                     // success, SetLastWireValues then records what the meter now reports.
                     GetSetupWireInfo();
@@ -216,7 +216,7 @@ namespace ZENRETIX
                         System.Windows.Forms.MessageBox.Show("Send Set Wire command failed, please check COMM.Protect setting.", "Set Wire", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     }
                     break;
-                case 1:
+                case (int)Command.DigitalEnergyResetConfigCommand:
 
                     if (ReadCommandResult())
                     {
@@ -229,7 +229,7 @@ namespace ZENRETIX
                     }
 
                     break;
-                case 2:
+                case (int)Command.InputMeteringConfigCommand:
 
                     if (ReadCommandResult())
                     {
@@ -243,7 +243,7 @@ namespace ZENRETIX
                     }
 
                     break;
-                case 3:
+                case (int)Command.PowerAlarmConfigCommand:
 
                     if (ReadCommandResult())
                     {
@@ -257,7 +257,7 @@ namespace ZENRETIX
 
                     break;
 
-                case 4:
+                case (int)Command.PowerAlarmAckConfigCommand:
 
                     if (ReadCommandResult())
                     {
@@ -272,7 +272,7 @@ namespace ZENRETIX
 
                     break;
 
-                case 5:
+                case (int)Command.MultiTariffModeCommand:
                     if (ReadCommandResult())
                     {
                         InvokeSetStatusText1("Send Multi-Tariff Mode command successfully!", 10);
@@ -285,7 +285,7 @@ namespace ZENRETIX
 
                     break;
 
-                case 6:
+                case (int)Command.DateTimeCommand:
 
                     if (ReadCommandResult())
                     {
@@ -300,7 +300,7 @@ namespace ZENRETIX
 
                     break;
 
-                case 7:
+                case (int)Command.SystermTimeSyncConfigCommand:
 
                     if (ReadCommandResult())
                     {
@@ -315,7 +315,7 @@ namespace ZENRETIX
 
                     break;
 
-                case 8:
+                case (int)Command.NormalDigitalInput:
 
                     if (ReadCommandResult())
                     {
@@ -561,7 +561,7 @@ namespace ZENRETIX
             // after the progress wait.
             dp.FormattedValue = wirecommand;
 
-            CommandType = 0;
+            CommandType = (int)Command.WiringConfigCommand;
             InvokeSetToolProcess();
 
         }
@@ -774,7 +774,7 @@ namespace ZENRETIX
                 if (iChoice == DialogResult.Yes)
                 {
                     SendDIPartialEResetCommand();
-                    CommandType = 1;
+                    CommandType = (int)Command.DigitalEnergyResetConfigCommand;
                     InvokeSetToolProcess();
                 }
                 else
@@ -789,7 +789,7 @@ namespace ZENRETIX
                 if (iChoice == DialogResult.Yes)
                 {
                     SendInputMeterPulseConstCommand();
-                    CommandType = 2;
+                    CommandType = (int)Command.InputMeteringConfigCommand;
                     InvokeSetToolProcess();
                 }
                 else
@@ -808,7 +808,7 @@ namespace ZENRETIX
                     if (2 == GetDIMode())//disable multi-tariff mode
                     {
                         DisableInptMeteringTariffMode();//set 0x0000 to nciCfgCommTariff
-                        CommandType = 8;
+                        CommandType = (int)Command.NormalDigitalInput;
                         InvokeSetToolProcess();
                     }
                     else if (3 == GetDIMode())
@@ -816,13 +816,13 @@ namespace ZENRETIX
                         // The box is at index 0 here, so this writes input metering mode 0
                         // together with the current pulse constant.
                         SendInputMeterPulseConstCommand();
-                        CommandType = 8;
+                        CommandType = (int)Command.NormalDigitalInput;
                         InvokeSetToolProcess();
                     }
                     else if (5 == GetDIMode())
                     {
                         SendDIPartialEResetCommand();//set 0x0000 to nciCfgDigitInpt
-                        CommandType = 8;
+                        CommandType = (int)Command.NormalDigitalInput;
                         InvokeSetToolProcess();
 
                     }
@@ -913,10 +913,10 @@ namespace ZENRETIX
 
             if (iChoice == DialogResult.Yes)
             {
-                // The alarm command is written first. CommandType 3 then makes CommandResult
-                // report it and re-read the alarm settings whatever the outcome.
+                // The alarm command is written first. PowerAlarmConfigCommand then makes
+                // CommandResult report it and re-read the alarm settings whatever the outcome.
                 SendAlarmSetCommand();
-                CommandType = 3;
+                CommandType = (int)Command.PowerAlarmConfigCommand;
                 InvokeSetToolProcess();
             }
             else
