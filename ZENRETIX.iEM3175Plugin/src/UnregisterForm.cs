@@ -248,19 +248,19 @@ namespace ZENRETIX
                 this.tb_UnregisterResults.AppendText("Trying to unregister device template commands...");
                 try
                 {
-                    LcaTemplateLibrary templimeters = (LcaTemplateLibrary)system.TemplateLibrary;
-                    LcaDeviceTemplates templimeters_dt = (LcaDeviceTemplates)templimeters.DeviceTemplates;
+                    LcaTemplateLibrary templateLibrary = (LcaTemplateLibrary)system.TemplateLibrary;
+                    LcaDeviceTemplates deviceTemplates = (LcaDeviceTemplates)templateLibrary.DeviceTemplates;
                     // The device template is looked up by program ID rather than by name. The same
                     // ID is used by the populate and unregister handlers, so all three must change
                     // together.
-                    LcaDeviceTemplate templimeters_iEM3175 = (LcaDeviceTemplate)templimeters_dt.ItemByProgramId("8000141500000400");
-                    LcaComponentApps templimeters_imCommands = (LcaComponentApps)templimeters_iEM3175.ComponentApps;
+                    LcaDeviceTemplate deviceTemplate = (LcaDeviceTemplate)deviceTemplates.ItemByProgramId("8000141500000400");
+                    LcaComponentApps templateCommands = (LcaComponentApps)deviceTemplate.ComponentApps;
                     try
                     {
                         // An empty template command list marks the run as not successful. The box
                         // then keeps the MidnightBlue colour instead of turning green, but the run
                         // still reaches the end.
-                        if (templimeters_imCommands.Count == 0)
+                        if (templateCommands.Count == 0)
                         {
                             this.tb_UnregisterResults.AppendText("Not found." + Environment.NewLine);
                             exitSuccess = false;
@@ -269,15 +269,15 @@ namespace ZENRETIX
                         {
                             // The count is read once before removing. Re-reading Count inside the
                             // loop would shrink the bound while i grows and leave commands behind.
-                            int numIMCmds = templimeters_imCommands.Count;
-                            for (int i = 1; i <= numIMCmds; i++)
+                            int numTemplateCommands = templateCommands.Count;
+                            for (int i = 1; i <= numTemplateCommands; i++)
                             {
                                 // Always reads index 1, never i: each Remove shifts the rest down,
-                                // so taking the first item numIMCmds times empties the collection.
+                                // so taking the first item numTemplateCommands times empties the collection.
                                 // Indexing by i here would skip every other command and run past
                                 // the end halfway through.
-                                LcaComponentApp co = (LcaComponentApp)templimeters_imCommands[1];
-                                templimeters_imCommands.Remove(co.Name);
+                                LcaComponentApp co = (LcaComponentApp)templateCommands[1];
+                                templateCommands.Remove(co.Name);
                             }
                             this.tb_UnregisterResults.AppendText("Done! " + Environment.NewLine);
                         }
@@ -356,16 +356,16 @@ namespace ZENRETIX
                 {
                     try
                     {
-                        LcaTemplateLibrary templimeters = (LcaTemplateLibrary)system.TemplateLibrary;
-                        LcaDeviceTemplates templimeters_dt = (LcaDeviceTemplates)templimeters.DeviceTemplates;
-                        LcaDeviceTemplate templimeters_iEM3175 = (LcaDeviceTemplate)templimeters_dt.ItemByProgramId("8000141500000400");
-                        LcaComponentApps templimeters_imCommands = (LcaComponentApps)templimeters_iEM3175.ComponentApps;
+                        LcaTemplateLibrary templateLibrary = (LcaTemplateLibrary)system.TemplateLibrary;
+                        LcaDeviceTemplates deviceTemplates = (LcaDeviceTemplates)templateLibrary.DeviceTemplates;
+                        LcaDeviceTemplate deviceTemplate = (LcaDeviceTemplate)deviceTemplates.ItemByProgramId("8000141500000400");
+                        LcaComponentApps templateCommands = (LcaComponentApps)deviceTemplate.ComponentApps;
                         try
                         {
-                            int numIMCmds = templimeters_imCommands.Count;
-                            for (int i = 1; i <= numIMCmds; i++)
+                            int numTemplateCommands = templateCommands.Count;
+                            for (int i = 1; i <= numTemplateCommands; i++)
                             {
-                                LcaComponentApp co = (LcaComponentApp)templimeters_imCommands[i];
+                                LcaComponentApp co = (LcaComponentApp)templateCommands[i];
                                 this.comboBox_Commands.Items.Add(co.Name);
                             }
                         }
@@ -436,29 +436,29 @@ namespace ZENRETIX
                 {
                     try
                     {
-                        LcaTemplateLibrary templimeters = (LcaTemplateLibrary)system.TemplateLibrary;
-                        LcaDeviceTemplates templimeters_dt = (LcaDeviceTemplates)templimeters.DeviceTemplates;
-                        LcaDeviceTemplate templimeters_iEM3175 = (LcaDeviceTemplate)templimeters_dt.ItemByProgramId("8000141500000400");
-                        LcaComponentApps templimeters_imCommands = (LcaComponentApps)templimeters_iEM3175.ComponentApps;
+                        LcaTemplateLibrary templateLibrary = (LcaTemplateLibrary)system.TemplateLibrary;
+                        LcaDeviceTemplates deviceTemplates = (LcaDeviceTemplates)templateLibrary.DeviceTemplates;
+                        LcaDeviceTemplate deviceTemplate = (LcaDeviceTemplate)deviceTemplates.ItemByProgramId("8000141500000400");
+                        LcaComponentApps templateCommands = (LcaComponentApps)deviceTemplate.ComponentApps;
                         try
                         {
                             // Existence is checked by exact name before Remove. That way a missing
                             // name gets its own message instead of going through the catch.
                             bool  bExists = false;
                             {
-                                int numIMCmds = templimeters_imCommands.Count;
+                                int numTemplateCommands = templateCommands.Count;
                                 // The scan does not stop at the first match. It only records
                                 // whether any template command has exactly the typed name.
-                                for (int i = 1; i <= numIMCmds; i++)
+                                for (int i = 1; i <= numTemplateCommands; i++)
                                 {
-                                    LcaComponentApp co = (LcaComponentApp)templimeters_imCommands[i];
+                                    LcaComponentApp co = (LcaComponentApp)templateCommands[i];
                                     if (co.Name == this.comboBox_Commands.Text)
                                         bExists = true;
                                 }
                             }
                             if (bExists)
                             {
-                                templimeters_imCommands.Remove(this.comboBox_Commands.Text);
+                                templateCommands.Remove(this.comboBox_Commands.Text);
                                 this.tb_UnregisterResults.ForeColor = Color.Green;
                                 this.tb_UnregisterResults.AppendText("Command successfully removed!" + Environment.NewLine);
                             }

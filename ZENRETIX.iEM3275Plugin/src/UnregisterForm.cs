@@ -110,15 +110,15 @@ namespace ZENRETIX
                         // LCA collections here are indexed from 1 to Count inclusive, not from 0.
                         for (int i = 1; i <= appS.Count; i++)
                         {
-                            LcaComponentApp appp = (LcaComponentApp)appS[i];
-                            if (appp.Name.Contains("MELSALIO"))
+                            LcaComponentApp systemApp = (LcaComponentApp)appS[i];
+                            if (systemApp.Name.Contains("MELSALIO"))
                             {
-                                if (appp.Name.Contains("iEM3275"))
+                                if (systemApp.Name.Contains("iEM3275"))
                                 {
                                     // Only the first system-level entry whose name contains both
                                     // "MELSALIO" and "iEM3275" is removed; the break leaves any
                                     // further matches registered.
-                                    appS.Remove(appp.Name);
+                                    appS.Remove(systemApp.Name);
                                     found = true;
                                     break;
                                 }
@@ -155,7 +155,7 @@ namespace ZENRETIX
                         // used in all three handlers. If it changes, update every lookup.
                         LcaDeviceTemplate deviceTemplate = (LcaDeviceTemplate)deviceTemplates.ItemByProgramId("8000141500000401");
 
-                        LcaComponentApps appDevice = (LcaComponentApps)deviceTemplate.ComponentApps;
+                        LcaComponentApps templateCommands = (LcaComponentApps)deviceTemplate.ComponentApps;
                         #endregion
 
                         #region Remove component if any exists
@@ -164,7 +164,7 @@ namespace ZENRETIX
                             // An empty template counts as a failure, so the text stays
                             // MidnightBlue instead of turning green, even though the system-level
                             // step may have succeeded.
-                            if (appDevice.Count == 0)
+                            if (templateCommands.Count == 0)
                             {
                                 tb_UnregisterResults.AppendText("Not found." + Environment.NewLine);
                                 // This is the only path that clears result. Every other failure
@@ -174,18 +174,18 @@ namespace ZENRETIX
                             }
                             else
                             {
-                                // Snapshot of the size before removing; looping on appDevice.Count
+                                // Snapshot of the size before removing; looping on templateCommands.Count
                                 // directly would stop partway through, since the count drops by
                                 // one per Remove.
-                                int count = appDevice.Count;
+                                int count = templateCommands.Count;
                                 for (int i = 1; i <= count; i++)
                                 {
                                     // Always reads index 1, never i: each Remove shifts the
                                     // remaining entries down, so the loop takes the first entry
                                     // count times. The count is captured first because
-                                    // appDevice.Count shrinks as entries go.
-                                    LcaComponentApp app = (LcaComponentApp)appDevice[1];
-                                    appDevice.Remove(app.Name);
+                                    // templateCommands.Count shrinks as entries go.
+                                    LcaComponentApp app = (LcaComponentApp)templateCommands[1];
+                                    templateCommands.Remove(app.Name);
                                 }
                                 tb_UnregisterResults.AppendText("Done! " + Environment.NewLine);
                             }
@@ -276,15 +276,15 @@ namespace ZENRETIX
                         LcaDeviceTemplates deviceTemplates = (LcaDeviceTemplates)templateLibrary.DeviceTemplates;
                         LcaDeviceTemplate deviceTemplate = (LcaDeviceTemplate)deviceTemplates.ItemByProgramId("8000141500000401");
 
-                        LcaComponentApps appDevice = (LcaComponentApps)deviceTemplate.ComponentApps;
+                        LcaComponentApps templateCommands = (LcaComponentApps)deviceTemplate.ComponentApps;
                         #endregion
 
                         #region Populate with Commands
                         try
                         {
-                            for (int i = 1; i <= appDevice.Count; i++)
+                            for (int i = 1; i <= templateCommands.Count; i++)
                             {
-                                LcaComponentApp componentApp = (LcaComponentApp)appDevice[i];
+                                LcaComponentApp componentApp = (LcaComponentApp)templateCommands[i];
                                 comboBox_Commands.Items.Add(componentApp.Name);
                             }
                         }
@@ -372,16 +372,16 @@ namespace ZENRETIX
                             LcaDeviceTemplates deviceTemplates = (LcaDeviceTemplates)templateLibrary.DeviceTemplates;
                             LcaDeviceTemplate deviceTemplate = (LcaDeviceTemplate)deviceTemplates.ItemByProgramId("8000141500000401");
 
-                            LcaComponentApps appDevice = (LcaComponentApps)deviceTemplate.ComponentApps;
+                            LcaComponentApps templateCommands = (LcaComponentApps)deviceTemplate.ComponentApps;
                             #endregion
 
                             #region Remove component if it exists
                             try
                             {
                                 bool found = false;
-                                for (int i = 1; i <= appDevice.Count; i++)
+                                for (int i = 1; i <= templateCommands.Count; i++)
                                 {
-                                    LcaComponentApp app = (LcaComponentApp)appDevice[i];
+                                    LcaComponentApp app = (LcaComponentApp)templateCommands[i];
                                     // Exact and case-sensitive comparison with the combo box text;
                                     // the scan runs to the end and does not stop at the first
                                     // match.
@@ -389,7 +389,7 @@ namespace ZENRETIX
                                 }
                                 if (found)
                                 {
-                                    appDevice.Remove(comboBox_Commands.Text);
+                                    templateCommands.Remove(comboBox_Commands.Text);
                                     tb_UnregisterResults.ForeColor = Color.Green;
                                     tb_UnregisterResults.AppendText("Command successfully removed!" + Environment.NewLine);
                                 }

@@ -185,9 +185,9 @@ namespace ZENRETIX
             // counts as success; every other value counts as failure.
             LcaNetworkVariable nv = (LcaNetworkVariable)nvs.ItemByProgrammaticName("nvoResponse");
             LcaDataPoint dp = (LcaDataPoint)nv.GetDataPoint(0);
-            int bb = (int)dp.Value;
+            int iExecResponse = (int)dp.Value;
 
-            if (bb == 1)
+            if (iExecResponse == 1)
             {
                 bSuccessOrFail = true;
             }
