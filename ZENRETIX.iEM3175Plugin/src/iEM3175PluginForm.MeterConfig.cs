@@ -28,7 +28,7 @@ namespace ZENRETIX
             LcaNetworkVariable lcaNetworkVariable = (LcaNetworkVariable)lcaNetworkVariables.get_ItemByProgrammaticName("nciDIPulseConst");
             LcaDataPoint lcaDataPoint = (LcaDataPoint)lcaNetworkVariable.GetDataPoint(0);
             int value = (int)lcaDataPoint.Value;
-            numPulseConst.Value = (decimal)value;
+            numPulseConst.Value = value;
         }
 
         /**
@@ -620,7 +620,7 @@ namespace ZENRETIX
                 iret = 1;
             }
             // int.Parse throws if the VT secondary text is not numeric, for example "Error!".
-            if (numVtPrimary.Value < int.Parse(cbVtSecondary.Text.ToString()))
+            if (numVtPrimary.Value < int.Parse(cbVtSecondary.Text))
             {
                    // This overwrites 1, so a too-small VT primary is reported instead of the
                    // invalid-value case.

@@ -68,8 +68,7 @@ namespace ZENRETIX
 
         private void btnAckAlarm_Click(object sender, EventArgs e)
         {
-            DialogResult dr = new DialogResult();
-            dr = MessageBox.Show("Send Power Alarm Acknowledge command?", "Power Alarm Acknowledge", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show("Send Power Alarm Acknowledge command?", "Power Alarm Acknowledge", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (dr == DialogResult.Yes)
             {
@@ -97,14 +96,12 @@ namespace ZENRETIX
             LcaDataPoint lcaDP = (LcaDataPoint)lcaNV.GetDataPoint(0);
 
             // The acknowledge value is a fixed 0001; nothing from the form is read.
-            string hexaValue = "0001";
-            lcaDP.FormattedValue = hexaValue;
+            lcaDP.FormattedValue = "0001";
         }
 
         private void btnMultiTariffMode_Click(object sender, EventArgs e)
         {
-            DialogResult dr = new DialogResult();
-            dr = MessageBox.Show("Send Multi-Tariff Mode command?", "Multi-Tariff Mode", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show("Send Multi-Tariff Mode command?", "Multi-Tariff Mode", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (dr == DialogResult.Yes)
             {
@@ -173,8 +170,7 @@ namespace ZENRETIX
 
         private void btnDateTime_Click(object sender, EventArgs e)
         {
-            DialogResult dr = new DialogResult();
-            dr = MessageBox.Show("Send Set Date Time command?", "Set Date Time", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show("Send Set Date Time command?", "Set Date Time", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (dr == DialogResult.Yes)
             {
@@ -233,8 +229,7 @@ namespace ZENRETIX
 
         private void btnSystemSync_Click(object sender, EventArgs e)
         {
-            DialogResult dr = new DialogResult();
-            dr = MessageBox.Show("Send System Time Sync command?", "Set Date Time", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show("Send System Time Sync command?", "Set Date Time", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (dr == DialogResult.Yes)
             {

@@ -725,7 +725,7 @@ namespace ZENRETIX
             nv = (ILcaNetworkVariable)nvCollection.get_ItemByProgrammaticName("nciAlmPkUpSetPt");
             dpoint = (ILcaDataPoint)nv.GetDataPoint(0);
             float raw = (float)dpoint.Value;
-            float val = (float)raw / 1000;
+            float val = raw / 1000;
             // The set point is divided by 1000 and rounded to a whole number through "F0": 12600
             // gives 13.
             string strVal = val.ToString("F0");

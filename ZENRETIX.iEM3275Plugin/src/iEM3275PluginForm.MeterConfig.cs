@@ -607,7 +607,7 @@ namespace ZENRETIX
             }
             // This parses the VT secondary box text as a whole number, so it runs only when the
             // box holds a choice.
-            else if (numVtPrimary.Value < int.Parse(cbVtSecondary.Text.ToString()))
+            else if (numVtPrimary.Value < int.Parse(cbVtSecondary.Text))
             {
                 ValueError = 2;
             }
