@@ -12,7 +12,6 @@ namespace Tests
         protected override Type PluginType { get { return typeof(iEM3275PluginObject); } }
         protected override string Meter { get { return "iEM3275 Meter"; } }
         protected override string ExitHandler { get { return "exitToolStripMenuItem_Click"; } }
-        protected override string DisableBox { get { return "cdDisable"; } }
         protected override int WiringChoice { get { return 16; } }
         protected override string WiringCommand { get { return "000B" + "0032" + "00000190" + "0064" + "0003" + "0064" + "0005" + "0002"; } }
 
@@ -112,7 +111,6 @@ namespace Tests
         protected override Type PluginType { get { return typeof(iEM3175PluginObject); } }
         protected override string Meter { get { return "iEM3175 Meter"; } }
         protected override string ExitHandler { get { return "exitToolStripMenuItem1_Click"; } }
-        protected override string DisableBox { get { return "cbDisable"; } }
         protected override int WiringChoice { get { return 5; } }
         // Set Wire sends its fixed 5 A CT and 100 V VT values.
         protected override string WiringCommand { get { return "000B" + "0032" + "00000064" + "0064" + "0000" + "0005" + "0005" + "0000"; } }

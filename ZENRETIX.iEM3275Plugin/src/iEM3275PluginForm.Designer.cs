@@ -190,7 +190,7 @@ namespace ZENRETIX
             this.cbAlarmUnAck = new System.Windows.Forms.CheckBox();
             this.cbAlarmAck = new System.Windows.Forms.CheckBox();
             this.cbEnable = new System.Windows.Forms.CheckBox();
-            this.cdDisable = new System.Windows.Forms.CheckBox();
+            this.cbDisable = new System.Windows.Forms.CheckBox();
             this.lbAlmLastValueUnit = new System.Windows.Forms.Label();
             this.lbPkUpSetPointUnit = new System.Windows.Forms.Label();
             this.lbLastDTValue = new System.Windows.Forms.Label();
@@ -2064,7 +2064,7 @@ namespace ZENRETIX
             this.groupBox9.Controls.Add(this.cbAlarmUnAck);
             this.groupBox9.Controls.Add(this.cbAlarmAck);
             this.groupBox9.Controls.Add(this.cbEnable);
-            this.groupBox9.Controls.Add(this.cdDisable);
+            this.groupBox9.Controls.Add(this.cbDisable);
             this.groupBox9.Controls.Add(this.lbAlmLastValueUnit);
             this.groupBox9.Controls.Add(this.lbPkUpSetPointUnit);
             this.groupBox9.Controls.Add(this.lbLastDTValue);
@@ -2117,18 +2117,18 @@ namespace ZENRETIX
             this.cbEnable.Text = "Enable";
             this.cbEnable.UseVisualStyleBackColor = true;
             // 
-            // cdDisable
+            // cbDisable
             // 
-            this.cdDisable.AutoSize = true;
-            this.cdDisable.Checked = true;
-            this.cdDisable.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.cdDisable.Enabled = false;
-            this.cdDisable.Location = new System.Drawing.Point(75, 19);
-            this.cdDisable.Name = "cdDisable";
-            this.cdDisable.Size = new System.Drawing.Size(61, 17);
-            this.cdDisable.TabIndex = 21;
-            this.cdDisable.Text = "Disable";
-            this.cdDisable.UseVisualStyleBackColor = true;
+            this.cbDisable.AutoSize = true;
+            this.cbDisable.Checked = true;
+            this.cbDisable.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.cbDisable.Enabled = false;
+            this.cbDisable.Location = new System.Drawing.Point(75, 19);
+            this.cbDisable.Name = "cbDisable";
+            this.cbDisable.Size = new System.Drawing.Size(61, 17);
+            this.cbDisable.TabIndex = 21;
+            this.cbDisable.Text = "Disable";
+            this.cbDisable.UseVisualStyleBackColor = true;
             // 
             // lbAlmLastValueUnit
             // 

@@ -329,7 +329,7 @@ namespace ZENRETIX
             UpdateDICtrlMode("nciDICtrMode", tbCtrlMode, nvs);
             UpdateDIPulseConstant("nciDIPulseConst", tbPulseConstant, nvs);
             UpdateCheckBoxStatus("nvoDIStatus", cbDIOpen, cbDIClose, nvs);
-            UpdateCheckBoxStatus("nciAlmEnable", cdDisable, cbEnable, nvs);
+            UpdateCheckBoxStatus("nciAlmEnable", cbDisable, cbEnable, nvs);
             UpdateCheckBoxStatus("nvoAlmUnAckState", cbAlarmAck, cbAlarmUnAck, nvs);
             Thread.Sleep(100);
             UpdateAlarmPkSetPt("nciAlmPkUpSetPt", tbPkUpSetPoint, nvs);

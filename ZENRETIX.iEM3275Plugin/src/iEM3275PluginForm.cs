@@ -201,7 +201,7 @@ namespace ZENRETIX {
 		private CheckBox cbAlarmUnAck;
 		private CheckBox cbAlarmAck;
 		private CheckBox cbEnable;
-		private CheckBox cdDisable;
+		private CheckBox cbDisable;
 		private CheckBox cbDIClose;
 		private CheckBox cbDIOpen;
 		private GroupBox groupBox8;
