@@ -884,13 +884,13 @@ namespace ZENRETIX
                 (LcaNetworkVariable)lcaNetworkVariables.get_ItemByProgrammaticName("nciCfgInptMetAcc");
             LcaDataPoint lcaDataPoint = (LcaDataPoint)lcaNetworkVariable.GetDataPoint(0);
 
-            int pusconstvalue = (int)this.numPulseConst.Value;
+            int pulseConst = (int)this.numPulseConst.Value;
 
-            String DIMode = String.Format("{0:X4}", diMode);
-            String Pusvalestring = String.Format("{0:X8}", pusconstvalue);
+            String diModeHex = String.Format("{0:X4}", diMode);
+            String pulseConstHex = String.Format("{0:X8}", pulseConst);
             // Layout is the pulse constant in eight hex digits, then the mode in four. For
             // example, 1000 with mode 1 gives "000003E8" + "0001".
-            String dataFormatted = Pusvalestring + DIMode;
+            String dataFormatted = pulseConstHex + diModeHex;
 
             lcaDataPoint.FormattedValue = dataFormatted;
       

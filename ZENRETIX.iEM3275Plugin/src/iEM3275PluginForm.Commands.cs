@@ -286,18 +286,18 @@ namespace ZENRETIX
 
         private void propagationSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ConfigPropertyForm h = new ConfigPropertyForm();
+            ConfigPropertyForm config = new ConfigPropertyForm();
 
             lock (Locker_Device)
             {
                 // The settings window gets the current device before PreLoadPropagation, which
                 // runs before the dialog is shown.
-                h.device = theDevice;
+                config.device = theDevice;
             }
 
-            h.PreLoadPropagation();
-            h.ShowDialog();
-            h.Dispose();
+            config.PreLoadPropagation();
+            config.ShowDialog();
+            config.Dispose();
 
         }
 

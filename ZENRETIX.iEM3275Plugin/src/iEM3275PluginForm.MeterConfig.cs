@@ -577,20 +577,20 @@ namespace ZENRETIX
         private static string GenerateWireCommand(int systemtype, int nominalfreq, float vtprimary,
             int vtsecondary, int ctnum, int ctprimary, int ctsecondary, int vtconntype)
         {
-            string systemtypez = string.Format("{0:X4}", systemtype);
-            string nominalfreqz = string.Format("{0:X4}", nominalfreq);
+            string systemTypeHex = string.Format("{0:X4}", systemtype);
+            string nominalFreqHex = string.Format("{0:X4}", nominalfreq);
             // The float goes through its text and back to int, so this only succeeds when the text
             // is a plain whole number. "400" parses, but a fractional value does not.
-            string vtprimaryz = string.Format("{0:X8}", int.Parse(vtprimary.ToString()));
-            string vtsecondaryz = string.Format("{0:X4}", vtsecondary);
-            string ctnumz = string.Format("{0:X4}", ctnum);
+            string vtPrimaryHex = string.Format("{0:X8}", int.Parse(vtprimary.ToString()));
+            string vtSecondaryHex = string.Format("{0:X4}", vtsecondary);
+            string ctNumHex = string.Format("{0:X4}", ctnum);
             // {0:X4} adds leading zeros but never truncates. Any field above 0xFFFF therefore
             // widens the string and shifts every field after it.
-            string ctprimaryz = string.Format("{0:X4}", ctprimary);
-            string ctsecondaryz = string.Format("{0:X4}", ctsecondary);
-            string vtconntypez = string.Format("{0:X4}", vtconntype);
+            string ctPrimaryHex = string.Format("{0:X4}", ctprimary);
+            string ctSecondaryHex = string.Format("{0:X4}", ctsecondary);
+            string vtConnTypeHex = string.Format("{0:X4}", vtconntype);
 
-            return systemtypez + nominalfreqz + vtprimaryz + vtsecondaryz + ctnumz + ctprimaryz + ctsecondaryz + vtconntypez;
+            return systemTypeHex + nominalFreqHex + vtPrimaryHex + vtSecondaryHex + ctNumHex + ctPrimaryHex + ctSecondaryHex + vtConnTypeHex;
         }
         
         /// <summary>
@@ -895,11 +895,11 @@ namespace ZENRETIX
             LcaNetworkVariable nv = (LcaNetworkVariable)nvs.ItemByProgrammaticName("nciCfgInptMetAcc");
             LcaDataPoint dp = (LcaDataPoint)nv.GetDataPoint(0);
 
-            string piplemode = string.Format("{0:X4}", divalue);
-            string pulseconstz = string.Format("{0:X8}", pulseconst);
-            string cconstr = pulseconstz + piplemode;
+            string diModeHex = string.Format("{0:X4}", divalue);
+            string pulseConstHex = string.Format("{0:X8}", pulseconst);
+            string dataFormatted = pulseConstHex + diModeHex;
 
-            dp.FormattedValue = cconstr;
+            dp.FormattedValue = dataFormatted;
 
 
         }
